@@ -1,0 +1,93 @@
+using System;
+using Core.MVC;
+using UnityEngine;
+
+public class UIStrategy : UIBaseWindow
+{
+	private TweenPosition _twPos;
+	private GameObject _btnClose;
+	private UISprite _text;
+	private UISprite _view;
+
+	public UIStrategy()
+	{
+	}
+
+	public override void InitWindowOnAwake()
+	{
+		base.InitWindowOnAwake();
+		windowID = WindowID.WindowID_Strategy;
+		InitWindowData();
+		_btnClose = GameUtility.FindDeepChild(gameObject, "close").gameObject;
+		_text = GameUtility.FindDeepChild<UISprite>(gameObject, "text");
+		_view = GameUtility.FindDeepChild<UISprite>(gameObject, "view");
+		UIEventListener.Get(_btnClose).onClick = delegate
+		{
+			UIManager.GetInstance().HideWindow(windowID);
+		};
+	}
+
+	public override void InitWindowData()
+	{
+		base.InitWindowData();
+		windowData.windowType = UIWindowType.PopUp;
+		windowData.showMode = UIWindowShowMode.DoNothing;
+		windowData.colliderMode = UIWindowColliderMode.WithBg;
+	}
+
+	public override void ShowWindow(object data = null)
+	{
+		NGUITools.SetActive(gameObject, value: true);
+		IsLock = true;
+		int index = (int)data + 1;
+		_text.spriteName = "strategy_" + index.ToString("D2");
+		_text.MakePixelPerfect();
+		_view.spriteName = "strategy" + index.ToString("D2");
+		EnterAnimation(delegate
+		{
+			IsLock = false;
+		});
+	}
+
+	public override void HideWindow(Action onComplete)
+	{
+		IsLock = true;
+		QuitAnimation(delegate
+		{
+			IsLock = false;
+			NGUITools.SetActive(gameObject, value: false);
+			if (onComplete != null)
+			{
+				onComplete();
+			}
+		});
+	}
+
+	public void EnterAnimation(EventDelegate.Callback onComplete)
+	{
+		if (_twPos == null)
+		{
+			_twPos = gameObject.GetComponent<TweenPosition>();
+		}
+		_twPos.PlayForward();
+		EventDelegate.Set(_twPos.onFinished, onComplete);
+	}
+
+	public void QuitAnimation(EventDelegate.Callback onComplete)
+	{
+		if (_twPos == null)
+		{
+			_twPos = gameObject.GetComponent<TweenPosition>();
+		}
+		_twPos.PlayReverse();
+		EventDelegate.Set(_twPos.onFinished, onComplete);
+	}
+
+	public void ResetAnimation()
+	{
+		if (_twPos != null)
+		{
+			_twPos.ResetToBeginning();
+		}
+	}
+}
