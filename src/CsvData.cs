@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CsvData : ScriptableObject
+{
+    public byte[] content;
+}

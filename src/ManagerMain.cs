@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class ManagerMain : MonoBehaviour
+{
+    void Awake()
+    {
+        gameObject.AddComponent<DataManager>();
+        gameObject.AddComponent<ManagerTimer>();
+    }
+
+    public static void LoadConfigFinish()
+    {
+        Debug.Log("Config tables loaded");
+    }
+}

@@ -1,0 +1,14 @@
+public class TemplateMissile
+{
+    public string id;
+    public string prefab;
+    public int type;
+    public int demage;
+    public string name;
+    public int radius;
+    public int width;
+    public int height;
+    public string icon;
+    public float param;
+    public int activate;
+}

@@ -1,0 +1,6 @@
+public class TemplateRoom
+{
+    public string id;
+    public string name;
+    public string prefabName;
+}

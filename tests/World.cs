@@ -1,0 +1,36 @@
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// The engine stand-in is one static world: each test starts from an empty scene and clean
+// PlayerPrefs, with the config tables loaded once by the game's own start.
+public static class World
+{
+    public static void Reset()
+    {
+        foreach (Object obj in Object.FindObjectsOfType(typeof(GameObject)))
+        {
+            Object.Destroy(obj);
+        }
+        PlayerPrefs.DeleteAll();
+        if (!DataManager.HasDoneResource)
+        {
+            Start();
+        }
+    }
+
+    public static void Start()
+    {
+        new GameObject("ManagerMain").AddComponent<ManagerMain>();
+        Frames(1);
+    }
+
+    public static void Frames(int count, float deltaTime = 0.1f)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            Player.Frame(deltaTime);
+        }
+    }
+}
