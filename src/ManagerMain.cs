@@ -6,6 +6,7 @@ public class ManagerMain : MonoBehaviour
     {
         gameObject.AddComponent<DataManager>();
         gameObject.AddComponent<ManagerTimer>();
+        gameObject.AddComponent<ManagerGameState>();
     }
 
     public static void LoadConfigFinish()

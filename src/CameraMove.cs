@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class CameraMove : MonoBehaviour
+{
+    public Transform nearView;
+
+    void MoveToNear()
+    {
+        transform.position = nearView.position;
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class TextManager : MonoBehaviour
+{
+    public GameObject text;
+
+    public void hide()
+    {
+        text.SetActive(false);
+    }
+}

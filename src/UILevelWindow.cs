@@ -1,0 +1,9 @@
+public class UILevelWindow
+{
+    public static bool isGeneral = true;
+
+    public static bool IsGeneral()
+    {
+        return isGeneral;
+    }
+}

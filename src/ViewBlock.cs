@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class ViewBlock : MonoBehaviour
+{
+    public object MyModel;
+    public Transform firePos;
+}
