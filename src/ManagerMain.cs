@@ -1,3 +1,4 @@
+using Core.MVC;
 using UnityEngine;
 
 public class ManagerMain : MonoBehaviour
@@ -7,10 +8,11 @@ public class ManagerMain : MonoBehaviour
         gameObject.AddComponent<DataManager>();
         gameObject.AddComponent<ManagerTimer>();
         gameObject.AddComponent<ManagerGameState>();
+        gameObject.AddComponent<ManagerSound>();
     }
 
     public static void LoadConfigFinish()
     {
-        Debug.Log("Config tables loaded");
+        UIManager.GetInstance().ShowWindow(WindowID.WindowID_TopBar);
     }
 }

@@ -1,3 +1,4 @@
+using Core.MVC;
 using UnityEngine;
 using Xunit;
 
@@ -24,6 +25,21 @@ public static class World
     {
         new GameObject("ManagerMain").AddComponent<ManagerMain>();
         Frames(1);
+    }
+
+    public static T Window<T>(WindowID id) where T : UIBaseWindow
+    {
+        return (T)UIManager.GetInstance().GetGameWindow(id);
+    }
+
+    public static T Find<T>(Component root, string path) where T : Component
+    {
+        return GameUtility.FindDeepChild<T>(root.gameObject, path);
+    }
+
+    public static void Click(Component root, string path)
+    {
+        GameUtility.FindDeepChild(root.gameObject, path).gameObject.SendMessage("OnClick");
     }
 
     public static void Frames(int count, float deltaTime = 0.1f)

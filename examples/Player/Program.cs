@@ -1,6 +1,8 @@
 // The host's part: creates the first scene's ManagerMain object, runs frames until the config
-// tables are loaded, and prints the open screen in place of a renderer.
+// tables are loaded and the first screen is open, and prints the open screen (its active objects
+// and their label texts) in place of a renderer.
 using System;
+using Core.MVC;
 using UnityEngine;
 
 public static class Program
@@ -8,32 +10,26 @@ public static class Program
     public static int Main()
     {
         new GameObject("ManagerMain").AddComponent<ManagerMain>();
-        for (int i = 0; i < 300 && !DataManager.HasDoneResource; i++)
+        for (int i = 0; i < 300 && UIManager.GetInstance().GetGameWindow(WindowID.WindowID_TopBar) == null; i++)
         {
             UnityEngine.Player.Frame(1f / 30);
         }
-        if (!DataManager.HasDoneResource)
+        if (!DataManager.HasDoneResource || UIManager.GetInstance().GetGameWindow(WindowID.WindowID_TopBar) == null)
         {
-            Console.Error.WriteLine("The config tables did not load.");
+            Console.Error.WriteLine("The first screen did not open.");
             return 1;
         }
-        foreach (UnityEngine.Object obj in UnityEngine.Object.FindObjectsOfType(typeof(GameObject)))
-        {
-            GameObject go = (GameObject)obj;
-            if (go.transform.parent == null && go.activeInHierarchy)
-            {
-                Print(go.transform, "");
-            }
-        }
+        Print(UIManager.GetInstance().transform, "");
         return 0;
     }
 
     static void Print(Transform t, string indent)
     {
-        Console.WriteLine(indent + t.name);
+        UILabel label = t.GetComponent<UILabel>();
+        Console.WriteLine(indent + t.name + (label != null ? "  \"" + label.text + "\"" : ""));
         foreach (Transform child in t)
         {
-            if (child.gameObject.activeInHierarchy)
+            if (child.gameObject.activeSelf)
             {
                 Print(child, indent + "  ");
             }

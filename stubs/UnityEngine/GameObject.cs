@@ -59,7 +59,12 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component
         {
-            T c = (T)Activator.CreateInstance(typeof(T));
+            return (T)AddComponent(typeof(T));
+        }
+
+        public Component AddComponent(Type type)
+        {
+            Component c = (Component)Activator.CreateInstance(type);
             c._gameObject = this;
             _components.Add(c);
             if (!_isAsset && activeInHierarchy)

@@ -1,0 +1,11 @@
+namespace Core.MVC
+{
+    public interface IWindowAnimation
+    {
+        void EnterAnimation(EventDelegate.Callback onComplete);
+
+        void QuitAnimation(EventDelegate.Callback onComplete);
+
+        void ResetAnimation();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Core.Managers
+{
+    public class CoroutineParam
+    {
+        public object param;
+    }
+}
