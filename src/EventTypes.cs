@@ -1,4 +1,5 @@
 public enum EventTypes
 {
-    StaminaExchange
+    StaminaExchange,
+    DiamondChange
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -7,6 +8,7 @@ namespace Core.MVC
     {
         private Dictionary<WindowID, UIBaseWindow> _windows = new Dictionary<WindowID, UIBaseWindow>();
         private List<WindowID> _shownOrder = new List<WindowID>();
+        private GameObject _messageBox;
 
         public static UIManager GetInstance()
         {
@@ -18,7 +20,7 @@ namespace Core.MVC
             UIBaseWindow window;
             if (!_windows.TryGetValue(id, out window))
             {
-                GameObject view = (GameObject)Object.Instantiate(Resources.Load("UI/" + id.ToString().Substring("WindowID_".Length)));
+                GameObject view = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/" + id.ToString().Substring("WindowID_".Length)));
                 view.transform.parent = transform;
                 window = view.GetComponent<UIBaseWindow>();
                 _windows.Add(id, window);
@@ -58,6 +60,41 @@ namespace Core.MVC
                 return window;
             }
             return null;
+        }
+
+        public void ShowMessageBox(string text, string btnText1, Action onClick1, string btnText2, Action onClick2, string title)
+        {
+            if (_messageBox == null)
+            {
+                _messageBox = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/MessageBox"));
+                _messageBox.transform.parent = transform;
+            }
+            _messageBox.SetActive(true);
+            GameUtility.FindDeepChild<UILabel>(_messageBox, "text").text = text;
+            GameUtility.FindDeepChild<UILabel>(_messageBox, "title").text = title;
+            SetMessageButton("btn1", btnText1, onClick1);
+            SetMessageButton("btn2", btnText2, onClick2);
+        }
+
+        public void ShowMessageBox(string text, string btnText, Action onClick)
+        {
+            ShowMessageBox(text, btnText, onClick, null, null, string.Empty);
+        }
+
+        private void SetMessageButton(string path, string text, Action onClick)
+        {
+            GameObject button = GameUtility.FindDeepChild(_messageBox, path).gameObject;
+            button.SetActive(text != null);
+            GameUtility.FindDeepChild<UILabel>(button, "Label").text = text;
+            UIEventListener.Get(button).onClick = delegate
+            {
+                onClick();
+            };
+        }
+
+        public void CloseMessageBox()
+        {
+            _messageBox.SetActive(false);
         }
     }
 }

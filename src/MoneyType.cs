@@ -1,0 +1,5 @@
+public enum MoneyType
+{
+    MT_Money,
+    MT_Diamond
+}
