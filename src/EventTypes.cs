@@ -1,5 +1,6 @@
 public enum EventTypes
 {
     StaminaExchange,
-    DiamondChange
+    DiamondChange,
+    ChangeSceneBegin
 }

@@ -1,0 +1,5 @@
+public class SceneNames
+{
+    public const string SceneActivity = "SceneActivity";
+    public const string SceneLevel = "SceneLevel";
+}
