@@ -152,6 +152,7 @@ public class ManagerSound : ToolSingleton<ManagerSound> {
             soundObject.transform.localPosition = Vector3.zero;
             soundObject.transform.localEulerAngles = Vector3.zero;
             AudioSource audioSource = soundObject.AddComponent<AudioSource>();
+            mSceneSounds.Add(audioSource);
             audioSource.loop = false;
             audioSource.clip = audio;
             audioSource.volume = 1;

@@ -42,10 +42,17 @@ public class SoundTests
             sound.PlaySound("Sound/test/late");
             Assert.Equal("cached", UISource().clip.name);
 
+            GameObject unit = new GameObject("Unit");
+            sound.PlaySound("Sound/ui/button2", unit);
+            AudioSource sceneSound = unit.transform.Find("Sound").GetComponent<AudioSource>();
+            Assert.True(sceneSound.isPlaying);
             PlayerPrefs.SetInt("SoundSet", 0);
             World.Frames(1);
+            Assert.True(sceneSound.mute);
             sound.PlaySound(UISound.UI_Close_Panel);
             Assert.Equal("cached", UISource().clip.name);
+            World.Frames(1);
+            Assert.Equal(0, unit.transform.childCount);
             PlayerPrefs.SetInt("SoundSet", 1);
             World.Frames(1);
             sound.PlaySound(UISound.UI_Close_Panel);

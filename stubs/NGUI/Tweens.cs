@@ -20,7 +20,7 @@ public class EventDelegate
         list.Add(new EventDelegate(callback));
     }
 
-    public static void Execute(List<EventDelegate> list)
+    internal static void Execute(List<EventDelegate> list)
     {
         foreach (EventDelegate d in list.ToArray())
         {
