@@ -68,11 +68,6 @@ namespace UnityEngine
             return found;
         }
 
-        public Transform FindChild(string name)
-        {
-            return Find(name);
-        }
-
         public IEnumerator GetEnumerator()
         {
             return _children.ToArray().GetEnumerator();
