@@ -14,7 +14,7 @@ public static class Program
         {
             UnityEngine.Player.Frame(1f / 30);
         }
-        if (!DataManager.HasDoneResource || UIManager.GetInstance().GetGameWindow(WindowID.WindowID_TopBar) == null)
+        if (UIManager.GetInstance().GetGameWindow(WindowID.WindowID_TopBar) == null)
         {
             Console.Error.WriteLine("The first screen did not open.");
             return 1;
