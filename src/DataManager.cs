@@ -33,7 +33,11 @@ public class DataManager : ToolSingleton<DataManager>
         string temppath = path + "csv.assetbundle";
         WWW bundle = new WWW(temppath);
         yield return bundle;
-        Object[] objs = bundle.assetBundle.LoadAll(typeof(CsvData));
+        if (bundle.error != null)
+        {
+            Debug.LogWarning("load csv.assetbundle failed: " + bundle.error);
+        }
+        Object[] objs = bundle.assetBundle != null ? bundle.assetBundle.LoadAll(typeof(CsvData)) : new Object[0];
         for (int i = 0, max = objs.Length; i < max; ++i)
         {
             Object obj = objs[i];
@@ -112,7 +116,8 @@ public class DataManager : ToolSingleton<DataManager>
                 default: break;
             }
         }
-        bundle.assetBundle.Unload(false);
+        if (bundle.assetBundle != null)
+            bundle.assetBundle.Unload(false);
         HasDoneResource = true;
         ManagerMain.LoadConfigFinish();
     }

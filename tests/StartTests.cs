@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.IO;
+using Core.MVC;
 using UnityEngine;
 using Xunit;
 
@@ -22,6 +24,25 @@ public class StartTests
         Assert.Equal(0, room.rightLift);
         Assert.Equal("通过第30关", CsvDoubleKeyManager.Instance.GetData<TemplateAchievement>(1, 2).Discribe);
         Assert.Equal(2, CsvDoubleKeyManager.Instance.GetDataByType<EffectProp>(60001).Count);
+    }
+
+    [Fact]
+    public void StartOpensTheFirstScreenWhenTheTablesCannotBeRead()
+    {
+        World.Reset();
+        string bundle = Application.dataPath + "/Resources/Data/StreamingAssets/csv.assetbundle";
+        Directory.Move(bundle, bundle + ".missing");
+        try
+        {
+            DataManager.HasDoneResource = false;
+            World.Start();
+        }
+        finally
+        {
+            Directory.Move(bundle + ".missing", bundle);
+        }
+        Assert.True(DataManager.HasDoneResource);
+        Assert.NotNull(World.Window<UITopbar>(WindowID.WindowID_TopBar));
     }
 
     public class Row

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): PlayerPrefs (in memory), Debug (to the console),
 // Random, Application, HideInInspector, and WWW with AssetBundle, where a bundle is a folder and
-// LoadAll makes one object of the asked type per file.
+// LoadAll makes one object of the asked type per file, and a missing folder is a failed download.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -87,15 +87,29 @@ namespace UnityEngine
     public class WWW
     {
         private AssetBundle _assetBundle;
+        private string _error;
 
         public WWW(string url)
         {
-            _assetBundle = new AssetBundle(url.StartsWith("file://") ? url.Substring("file://".Length) : url);
+            string folder = url.StartsWith("file://") ? url.Substring("file://".Length) : url;
+            if (Directory.Exists(folder))
+            {
+                _assetBundle = new AssetBundle(folder);
+            }
+            else
+            {
+                _error = "Couldn't open file " + folder;
+            }
         }
 
         public AssetBundle assetBundle
         {
             get { return _assetBundle; }
+        }
+
+        public string error
+        {
+            get { return _error; }
         }
     }
 
