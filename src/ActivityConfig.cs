@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using LumenWorks.Framework.IO.Csv;
 
@@ -177,9 +178,7 @@ public class ActivityConfig :csvDataParent
     {
         string typeValue = get(levelType, difficultId, typeName);
 
-        // float.Parse uses the current culture's decimal separator when reading cells such as
-        // "0.4".
-        return float.Parse(typeValue);
+        return float.Parse(typeValue, CultureInfo.InvariantCulture);
     }
 
     /// <summary>

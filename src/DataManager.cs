@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.IO;
+using System.Globalization;
 using System.Collections;
 using System.Collections.Generic;
 using LumenWorks.Framework.IO;
@@ -135,10 +136,10 @@ public class DataManager : ToolSingleton<DataManager>
             TemplateBullet tbullet = new TemplateBullet(); ;
             tbullet.id = cr[idx++];
             tbullet.prefab = cr[idx++];
-            tbullet.speed = float.Parse(cr[idx++]);
+            tbullet.speed = float.Parse(cr[idx++], CultureInfo.InvariantCulture);
             tbullet.damage = int.Parse(cr[idx++]);
             tbullet.param1 = int.Parse(cr[idx++]);
-            tbullet.param2 = float.Parse(cr[idx++]);
+            tbullet.param2 = float.Parse(cr[idx++], CultureInfo.InvariantCulture);
             bullets.Add(tbullet.id, tbullet);
         }
 
@@ -251,7 +252,7 @@ public class DataManager : ToolSingleton<DataManager>
             data.width = int.Parse(cr[idx++]);
             data.height = int.Parse(cr[idx++]);
             data.icon = cr[idx++];
-            data.param = float.Parse(cr[idx++]);
+            data.param = float.Parse(cr[idx++], CultureInfo.InvariantCulture);
             data.activate = int.Parse(cr[idx++]);
             datas.Add(data.id, data);
         }
@@ -348,7 +349,7 @@ public class DataManager : ToolSingleton<DataManager>
             data.coreLife = int.Parse(cr[idx++]);
             data.coreMaterial = cr[idx++];
             data.defense = int.Parse(cr[idx++]);
-            data.attackInterval = float.Parse(empty2number(cr[idx++]));
+            data.attackInterval = float.Parse(empty2number(cr[idx++]), CultureInfo.InvariantCulture);
             data.bulletId = int.Parse(empty2number(cr[idx++]));
             data.dropGold = int.Parse(empty2number(cr[idx++]));
             if (!datas.ContainsKey(data.groupId))
@@ -397,8 +398,8 @@ public class DataManager : ToolSingleton<DataManager>
             data.prefab = cr[idx++];
             data.description = cr[idx++];
             data.range = int.Parse(cr[idx++]);
-            data.cdTime = float.Parse(cr[idx++]);
-            data.intervalTime = float.Parse(cr[idx++]);
+            data.cdTime = float.Parse(cr[idx++], CultureInfo.InvariantCulture);
+            data.intervalTime = float.Parse(cr[idx++], CultureInfo.InvariantCulture);
             data.count = int.Parse(cr[idx++]);
             data.param = cr[idx++];
             data.upgradeNeed = cr[idx++];

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using Core.MVC;
 using UnityEngine;
 using Xunit;
@@ -10,8 +11,9 @@ public class StartTests
     public void StartLoadsTheConfigTables()
     {
         World.Reset();
+        typeof(CsvManager).GetField("_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         DataManager.HasDoneResource = false;
-        World.Start();
+        World.OnCommaDevice(World.Start);
         Assert.True(DataManager.HasDoneResource);
         TemplateShop diamonds = CsvManager.Instance.GetData<TemplateShop>("50000");
         Assert.Equal("60;6;130;12;280;25;600;50", diamonds.count);

@@ -9,6 +9,7 @@ public class TableTests
         Assert.Equal("432", config.get(71000, 3, "goldReward"));
         Assert.Equal(645, config.getInt(72000, 5, "goldReward"));
         Assert.Equal(0.7f, config.getFloat(70000, 2, "twoPercent"));
+        World.OnCommaDevice(() => Assert.Equal(0.4f, config.getFloat(71000, 1, "onePercent")));
         Assert.Equal(5, config.getDataArray(71000).Count);
         Assert.Null(config.getDataArray(73000));
         Assert.Equal("-1", config.get(70000, 1, "nothing"));

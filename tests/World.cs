@@ -1,3 +1,4 @@
+using System.Globalization;
 using Core.MVC;
 using UnityEngine;
 using Xunit;
@@ -25,6 +26,21 @@ public static class World
     {
         new GameObject("ManagerMain").AddComponent<ManagerMain>();
         Frames(1);
+    }
+
+    // A device whose culture writes decimals with a comma, such as 0,4.
+    public static void OnCommaDevice(System.Action action)
+    {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            action();
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 
     public static T Window<T>(WindowID id) where T : UIBaseWindow
