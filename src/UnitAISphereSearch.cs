@@ -50,7 +50,7 @@ public class UnitAISphereSearch : UnitAIBase
     /// </summary>
     private bool SphereSearch()
     {
-        target = null;
+        GameObject found = null;
         // Each candidate must be closer than _radius, and the ray from here to its parent must hit
         // nothing on the blocking mask.
         _colliders = Physics.OverlapSphere(_attackPos.position, _radius, 16384);
@@ -68,13 +68,14 @@ public class UnitAISphereSearch : UnitAIBase
                     if (dis < temp)
                     {
                         temp = dis;
-                        target = _colliders[i].gameObject.transform.parent.gameObject;
-                        attackPos = target.transform.position;
+                        found = _colliders[i].gameObject.transform.parent.gameObject;
+                        attackPos = found.transform.position;
                     }
                 }
             }
-            if (target != null)
+            if (found != null)
             {
+                target = found;
                 // The unit faces the target, and a target at the same x counts as left.
                 _direction = (_attackPos.position.x - target.transform.position.x < 0 ? UnitDirection.Right : UnitDirection.Left);
                 _animation.transform.eulerAngles = _direction == UnitDirection.Left ? _rotateLeft : _rotateRight;
@@ -90,7 +91,7 @@ public class UnitAISphereSearch : UnitAIBase
     /// </summary>
     private bool SearchTarget()
     {
-
+        target = null;
 		if(SphereSearch())
 			return true;
 
