@@ -38,8 +38,10 @@ public class UnitAISearchTarget : UnitAIBase
 	
 	private void SearchTarget()
 	{
+		target = null;
+		_moveDistance = Vector3.zero;
 		_colliders = Physics.OverlapSphere(_origin.position, MaxSearchDistance, _layer);
-        // With no colliders the target stays null and _moveDistance keeps its last value.
+        // With no colliders the unit stands still, and Update searches again until one is in range.
         if (_colliders.Length > 0)
 		{
 			// Picks the nearest collider to this transform rather than to the origin, and takes
@@ -55,9 +57,13 @@ public class UnitAISearchTarget : UnitAIBase
 
 	private void Update()
 	{
+		if (target == null)
+		{
+			SearchTarget();
+		}
 		// The motion is not limited to the ground; the normalized direction can include y.
 		_controller.Move(_moveDistance * _moveSpeed * Time.deltaTime);
-		if (Vector3.Distance(_origin.position, attackPos) <= 1)
+		if (target != null && Vector3.Distance(_origin.position, attackPos) <= 1)
 		{
 			JobFinished(0);
 		}
