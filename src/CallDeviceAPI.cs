@@ -2,7 +2,7 @@ public class CallDeviceAPI
 {
     private static CallDeviceAPI _instance;
 
-    public static CallDeviceAPI GetInStance()
+    public static CallDeviceAPI GetInstance()
     {
         if (_instance == null)
         {

@@ -106,7 +106,7 @@ public class DataManager : ToolSingleton<DataManager>
                     }
                 case "TemplateAchievement":
                     {
-                        IntiAchievement(cr);
+                        InitAchievement(cr);
                         break;
                     }
                 case "EffectProp":
@@ -342,7 +342,7 @@ public class DataManager : ToolSingleton<DataManager>
             data.groupId = int.Parse(cr[idx++]);
             data.buildId = int.Parse(cr[idx++]);
             data.leftLife = int.Parse(empty2number(cr[idx++]));
-            data.rightLift = int.Parse(empty2number(cr[idx++]));
+            data.rightLife = int.Parse(empty2number(cr[idx++]));
             data.wallMaterial = cr[idx++];
             data.ceilingLife = int.Parse(empty2number(cr[idx++]));
             data.ceilingMaterial = cr[idx++];
@@ -361,7 +361,7 @@ public class DataManager : ToolSingleton<DataManager>
         CsvDoubleKeyManager.Instance.Register<RoomDatas>(datas);
     }
     //成就表
-    void IntiAchievement(CsvReader cr)
+    void InitAchievement(CsvReader cr)
     {
         string[] header = cr.GetFieldHeaders();
         Dictionary<int, Dictionary<int, TemplateAchievement>> datas = new Dictionary<int, Dictionary<int, TemplateAchievement>>();

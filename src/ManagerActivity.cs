@@ -74,7 +74,7 @@ public class ManagerActivity : BattleBase
 
     public void ReturnUIActivity()
     {
-        ModelBattlefield.Instance.DestorySelf();
+        ModelBattlefield.Instance.DestroySelf();
         ManagerController.Instance.ReleaseCTR(5);
         ToolSingleton<AssetPrefabFactory>.Instance.Clean();
         NotifyManager.RaiseEvent(EventTypes.ChangeSceneBegin, SceneNames.SceneLevel, "Activity");

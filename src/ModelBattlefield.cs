@@ -20,7 +20,7 @@ public class ModelBattlefield
         CurMapID = mapId;
     }
 
-    public void DestorySelf()
+    public void DestroySelf()
     {
         _instance = null;
     }

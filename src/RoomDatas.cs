@@ -3,7 +3,7 @@ public class RoomDatas
     public int groupId;
     public int buildId;
     public int leftLife;
-    public int rightLift;
+    public int rightLife;
     public string wallMaterial;
     public int ceilingLife;
     public string ceilingMaterial;

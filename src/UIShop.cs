@@ -162,7 +162,7 @@ public class UIShop : UIBaseWindow, IWindowAnimation
 			UIManager.GetInstance().ShowMessageBox("是否花费人民币" + shopItem.GetMoney() + "元购买" + shopItem.GetItemCount() + "颗钻石", "购买", delegate
 			{
 				Msg.Instance.onCallBack = OnCallBack;
-				CallDeviceAPI.GetInStance().PayMoney(param.ToString("D3"), shopItem.GetMoney().ToString(), _buyCount);
+				CallDeviceAPI.GetInstance().PayMoney(param.ToString("D3"), shopItem.GetMoney().ToString(), _buyCount);
 				UIManager.GetInstance().CloseMessageBox();
 			}, "取消", delegate
 			{
@@ -193,7 +193,7 @@ public class UIShop : UIBaseWindow, IWindowAnimation
 				PlayerPrefs.SetInt("FirstRecharge", 1);
 				UIManager.GetInstance().ShowWindow(WindowID.WindowID_FirstRecharge);
 			}
-			CallDeviceAPI.GetInStance().PayStat(_money, _buyCount);
+			CallDeviceAPI.GetInstance().PayStat(_money, _buyCount);
 			_buyCount = 0;
 		}
 	}

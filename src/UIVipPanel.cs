@@ -28,7 +28,7 @@ public class UIVipPanel : UIBaseWindow, IWindowAnimation
 				Msg.Instance.onCallBack = OnCallBack;
 				UIManager.GetInstance().ShowMessageBox("是否花费人民币8元购买VIP特权", "购买", delegate
 				{
-					CallDeviceAPI.GetInStance().PayMoney("005", "8", 0);
+					CallDeviceAPI.GetInstance().PayMoney("005", "8", 0);
 					UIManager.GetInstance().CloseMessageBox();
 				}, "取消", delegate
 				{
@@ -61,7 +61,7 @@ public class UIVipPanel : UIBaseWindow, IWindowAnimation
 					gameWindow._attackItemTable.AddAttackItem();
 				}
 			}
-			CallDeviceAPI.GetInStance().PayStat(8, 0);
+			CallDeviceAPI.GetInstance().PayStat(8, 0);
 		}
 	}
 

@@ -23,7 +23,7 @@ public class StartTests
         Assert.Equal(5, CsvManager.Instance.GetCsv<TemplateCastleMap>().Count);
         RoomDatas room = CsvDoubleKeyManager.Instance.GetData<RoomDatas>(1, 1002);
         Assert.Equal(200, room.leftLife);
-        Assert.Equal(0, room.rightLift);
+        Assert.Equal(0, room.rightLife);
         Assert.Equal("通过第30关", CsvDoubleKeyManager.Instance.GetData<TemplateAchievement>(1, 2).Discribe);
         Assert.Equal(2, CsvDoubleKeyManager.Instance.GetDataByType<EffectProp>(60001).Count);
     }
