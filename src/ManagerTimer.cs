@@ -91,7 +91,7 @@ public class ManagerTimer : ToolSingleton<ManagerTimer>
                 }
                 catch (System.Exception e)
                 {
-                    UnityEngine.Debug.LogError((object)(string.Format("TimeCallBack : {0} \r\n{1}", e.StackTrace, e.Message)));
+                    UnityEngine.Debug.LogError(string.Format("TimeCallBack : {0} \r\n{1}", e.StackTrace, e.Message));
                 }
                 return true;
             }

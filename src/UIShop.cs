@@ -56,7 +56,7 @@ public class UIShop : UIBaseWindow, IWindowAnimation
 		foreach (KeyValuePair<string, TemplateShop> item in shopTable)
 		{
 			GameObject tabObj = NGUITools.AddChild(_tabGrid.gameObject, _tabPrefab);
-			tabObj.SetActive(value: true);
+			tabObj.SetActive(true);
 			UIDragScrollView dragScroll = tabObj.GetComponent<UIDragScrollView>();
 			dragScroll.scrollView = _tabScroll;
 			ShopTab shopTab = tabObj.GetComponent<ShopTab>();
@@ -69,7 +69,7 @@ public class UIShop : UIBaseWindow, IWindowAnimation
 		for (int i = 0; i < 4; i++)
 		{
 			GameObject itemObj = NGUITools.AddChild(_itemGrid.gameObject, _itemPrefab);
-			itemObj.SetActive(value: true);
+			itemObj.SetActive(true);
 			UIBtnListener itemListener = UIBtnListener.Get(itemObj);
 			itemListener.SetClickListener(ItemClick, i + 1);
 			_itemObjList.Add(itemObj);
@@ -98,12 +98,12 @@ public class UIShop : UIBaseWindow, IWindowAnimation
 		int itemIndex = 0;
 		for (int i = 0; i < getCount.Length && itemIndex < 4; i += 2, itemIndex++)
 		{
-			_itemObjList[itemIndex].SetActive(value: true);
+			_itemObjList[itemIndex].SetActive(true);
 			_itemObjList[itemIndex].GetComponent<ShopItem>().Init(tab.GetIcon, tab.GetMoneyType(), getCount[i + 1], getCount[i], tab.GetItemId);
 		}
 		for (int j = itemIndex; j < 4; j++)
 		{
-			_itemObjList[j].SetActive(value: false);
+			_itemObjList[j].SetActive(false);
 		}
 		_lblExplain.text = tab.GetExplain;
 	}
@@ -112,10 +112,10 @@ public class UIShop : UIBaseWindow, IWindowAnimation
 	{
 		_itemObjList.ApplyAllItem(delegate(GameObject Tab)
 		{
-			Tab.GetComponent<ShopItem>().Selected(isSelected: false);
+			Tab.GetComponent<ShopItem>().Selected(false);
 		});
 		ShopItem shopItem = gameObj.GetComponent<ShopItem>();
-		shopItem.selectForm.SetActive(value: true);
+		shopItem.selectForm.SetActive(true);
 		if (shopItem.GetMoneyType() == MoneyType.MT_Diamond)
 		{
 			int diamondKey = 50000;
@@ -126,7 +126,7 @@ public class UIShop : UIBaseWindow, IWindowAnimation
 				itemCount += shopItem.GetItemCount();
 				PlayerPrefs.SetInt(shopItem.GetItemId().ToString(), itemCount);
 				UIGame gameWindow = (UIGame)UIManager.GetInstance().GetGameWindow(WindowID.WindowID_Game);
-				if ((bool)gameWindow)
+				if (gameWindow)
 				{
 					gameWindow._attackItemTable.SetItemCount(shopItem.GetItemId(), itemCount);
 				}
@@ -137,7 +137,7 @@ public class UIShop : UIBaseWindow, IWindowAnimation
 					Item.GetComponent<ShopTab>().UpdateCount();
 				});
 				UITopbar topbar = (UITopbar)UIManager.GetInstance().GetGameWindow(WindowID.WindowID_TopBar);
-				if ((bool)topbar)
+				if (topbar)
 				{
 					topbar.SetDiamondCount(diamonds);
 				}
@@ -184,7 +184,7 @@ public class UIShop : UIBaseWindow, IWindowAnimation
 				Item.GetComponent<ShopTab>().UpdateCount();
 			});
 			UITopbar topbar = (UITopbar)UIManager.GetInstance().GetGameWindow(WindowID.WindowID_TopBar);
-			if ((bool)topbar)
+			if (topbar)
 			{
 				topbar.SetDiamondCount(diamonds + _buyCount);
 			}
@@ -222,7 +222,7 @@ public class UIShop : UIBaseWindow, IWindowAnimation
 		QuitAnimation(delegate
 		{
 			IsLock = false;
-			NGUITools.SetActive(gameObject, value: false);
+			NGUITools.SetActive(gameObject, false);
 			if (action != null)
 			{
 				action();

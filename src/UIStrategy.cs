@@ -37,7 +37,7 @@ public class UIStrategy : UIBaseWindow
 
 	public override void ShowWindow(object data = null)
 	{
-		NGUITools.SetActive(gameObject, value: true);
+		NGUITools.SetActive(gameObject, true);
 		IsLock = true;
 		int index = (int)data + 1;
 		_text.spriteName = "strategy_" + index.ToString("D2");
@@ -55,7 +55,7 @@ public class UIStrategy : UIBaseWindow
 		QuitAnimation(delegate
 		{
 			IsLock = false;
-			NGUITools.SetActive(gameObject, value: false);
+			NGUITools.SetActive(gameObject, false);
 			if (onComplete != null)
 			{
 				onComplete();

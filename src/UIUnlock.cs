@@ -79,7 +79,7 @@ public class UIUnlock : UIBaseWindow, IWindowAnimation
 		QuitAnimation(delegate
 		{
 			IsLock = false;
-			NGUITools.SetActive(gameObject, value: false);
+			NGUITools.SetActive(gameObject, false);
 			if (action != null)
 			{
 				action();

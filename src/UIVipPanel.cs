@@ -55,7 +55,7 @@ public class UIVipPanel : UIBaseWindow, IWindowAnimation
 			if (ToolSingleton<ManagerGameState>.Instance.GetState == GameState.GS_Select_AttackItem)
 			{
 				UIGame gameWindow = (UIGame)UIManager.GetInstance().GetGameWindow(WindowID.WindowID_Game);
-				if ((bool)gameWindow)
+				if (gameWindow)
 				{
 					gameWindow._attackItemSelect.UpdateVip();
 					gameWindow._attackItemTable.AddAttackItem();
@@ -86,7 +86,7 @@ public class UIVipPanel : UIBaseWindow, IWindowAnimation
 	{
 		QuitAnimation(delegate
 		{
-			NGUITools.SetActive(gameObject, value: false);
+			NGUITools.SetActive(gameObject, false);
 			if (action != null)
 			{
 				action();
