@@ -36,7 +36,7 @@ public class ManagerTimer : ToolSingleton<ManagerTimer>
             if (_speed <= 0)
                 _speed = 1;
             length = l / _speed;
-            beginTime = (int)timeType == 0 ? Time.realtimeSinceStartup : Time.time;
+            beginTime = timeType == TIME_TYPE.REAL ? Time.realtimeSinceStartup : Time.time;
             endTime = beginTime + l;
         }
         public float speed
@@ -58,14 +58,14 @@ public class ManagerTimer : ToolSingleton<ManagerTimer>
         {
             get
             {
-                return ((int)timeType == 0 ? Time.realtimeSinceStartup : Time.time) - beginTime;
+                return (timeType == TIME_TYPE.REAL ? Time.realtimeSinceStartup : Time.time) - beginTime;
             }
         }
         public float surplusTime
         {
             get
             {
-                return endTime - ((int)timeType == 0 ? Time.realtimeSinceStartup : Time.time);
+                return endTime - (timeType == TIME_TYPE.REAL ? Time.realtimeSinceStartup : Time.time);
             }
         }
 
