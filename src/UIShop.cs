@@ -27,10 +27,6 @@ public class UIShop : UIBaseWindow, IWindowAnimation
 
 	private GameObject _btnClose2;
 
-	public UIShop()
-	{
-	}
-
 	public override void InitWindowOnAwake()
 	{
 		windowID = WindowID.WindowID_Shop;

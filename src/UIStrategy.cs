@@ -9,10 +9,6 @@ public class UIStrategy : UIBaseWindow
 	private UISprite _text;
 	private UISprite _view;
 
-	public UIStrategy()
-	{
-	}
-
 	public override void InitWindowOnAwake()
 	{
 		base.InitWindowOnAwake();

@@ -22,11 +22,6 @@ public class UIUnlock : UIBaseWindow, IWindowAnimation
 
 	private GameObject ShareButton;
 
-
-	public UIUnlock()
-	{
-	}
-
 	public override void InitWindowOnAwake()
 	{
 		windowID = WindowID.WindowID_Unlock;

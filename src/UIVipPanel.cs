@@ -10,10 +10,6 @@ public class UIVipPanel : UIBaseWindow, IWindowAnimation
 
 	private TweenScale _twScale;
 
-	public UIVipPanel()
-	{
-	}
-
 	public override void InitWindowOnAwake()
 	{
 		base.InitWindowOnAwake();
