@@ -23,10 +23,6 @@ public class UITopbar : UIBaseWindow
 		}
 	}
 
-	public UITopbar()
-	{
-	}
-
 	public override void InitWindowOnAwake()
 	{
 		windowID = WindowID.WindowID_TopBar;
@@ -55,8 +51,7 @@ public class UITopbar : UIBaseWindow
 		UIEventListener.Get(_btnAddStamina).onClick = delegate
 		{
 			int maxStamina = PlayerPrefs.GetInt(55000.ToString(), 0) + StaminaConfig.Instance().getInt("max");
-			int staminaKey = 55001;
-			int stamina = PlayerPrefs.GetInt(staminaKey.ToString(), 0);
+			int stamina = PlayerPrefs.GetInt(55001.ToString(), 0);
 			if (stamina < maxStamina)
 			{
 				NotifyManager.RaiseEvent(EventTypes.StaminaExchange, StaminaConfig.Instance().getInt("staminaCount"));
@@ -73,8 +68,7 @@ public class UITopbar : UIBaseWindow
 	public override void ShowWindow(object data = null)
 	{
 		base.ShowWindow(data);
-		int key = 50000;
-		_diamondCount.Init(PlayerPrefs.GetInt(key.ToString()));
+		_diamondCount.Init(PlayerPrefs.GetInt(50000.ToString()));
 		_allGold.Init(PlayerPrefs.GetInt(50001.ToString(), 0));
 	}
 
