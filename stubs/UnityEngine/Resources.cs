@@ -22,13 +22,15 @@ namespace UnityEngine
         {
             string folder = Path.Combine(Application.dataPath, "Resources", Path.GetDirectoryName(path));
             string stem = Path.GetFileName(path);
-            if (File.Exists(Path.Combine(folder, stem + ".prefab")))
+            string view = Path.Combine(folder, stem + ".prefab");
+            string sound = Path.Combine(folder, stem + ".wav");
+            if (File.Exists(view))
             {
-                return LoadView(Path.Combine(folder, stem + ".prefab"), stem);
+                return LoadView(view, stem);
             }
-            if (File.Exists(Path.Combine(folder, stem + ".wav")))
+            if (File.Exists(sound))
             {
-                byte[] wav = File.ReadAllBytes(Path.Combine(folder, stem + ".wav"));
+                byte[] wav = File.ReadAllBytes(sound);
                 AudioClip clip = new AudioClip();
                 clip.name = stem;
                 clip.length = (wav.Length - 44) / (float)BitConverter.ToInt32(wav, 28);
